@@ -43,3 +43,35 @@ public class AVHouseAdDefault : AVHouseAd
         adURL = location;
     }
 }
+
+/// <summary>
+/// Shows a house ad over the whole screen as one button; pressing it runs the ad's
+/// AdvertPressed, which opens its address and stops showing it.
+/// </summary>
+public class AVHouseAdManager : MonoBehaviour
+{
+    public static AVHouseAdManager Manager;
+
+    /// <summary>
+    /// The ad being shown full screen, or null.
+    /// </summary>
+    public AVHouseAd FullScreenAd;
+
+    void Awake()
+    {
+        Manager = this;
+    }
+
+    void OnGUI()
+    {
+        if (FullScreenAd != null && GUI.Button(new Rect(0, 0, Screen.width, Screen.height), FullScreenAd.image))
+        {
+            FullScreenAd.AdvertPressed();
+        }
+    }
+
+    public void DestroyFullScreenAd()
+    {
+        FullScreenAd = null;
+    }
+}

@@ -1,6 +1,8 @@
 using UnityEngine;
 using System.Security.Cryptography;
 
+public delegate void InAppBoughtFunction();
+
 /// <summary>
 /// One purchasable item, with per-store product IDs and a callback run when bought.
 /// </summary>

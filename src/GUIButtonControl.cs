@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using UnityEngine;
 
+public delegate void GUIButtonFunction();
+
 /// <summary>
 /// A button you access via code, which now has simple bouncy features.
 /// </summary>

@@ -1,0 +1,7 @@
+/// <summary>
+/// The kind of a power-up pickup.
+/// </summary>
+public enum PowerUpType
+{
+    none
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Named by a MenuSysData field; nothing in these scripts reads it.
+/// </summary>
+public class csTempleRun
+{
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// The compass direction a cell runs in.
+/// </summary>
+public enum enCellDir
+{
+    North,
+    East,
+    South,
+    West
+}
