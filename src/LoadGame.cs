@@ -46,9 +46,8 @@ public class LoadGame : MonoBehaviour
 			m_Loading = false;
 		}
 		
-		// This check runs once, not in a loop, so the text and the bar only reflect the progress
-		// read on the first pass.
-		if (op.progress < 1)
+		// Read once a frame until the load is done, so the text and the bar follow the progress.
+		while (op.progress < 1)
 		{			
 			// Maps load progress into the upper half of the bar, for example 0.4 gives 0.7.
 			progress = 0.5f + op.progress / 2f;
