@@ -289,11 +289,12 @@ public class ChavManager : MonoBehaviour
             }
             else
             {
-                // Removing here shifts the next pedestrian into this index, and the caller's loop
-                // then moves past it, so that one is not updated until the next frame.
+                // Removing here shifts the next pedestrian into this index, so the index steps back
+                // and the caller's loop updates that one in this frame too.
                 Chavs.Remove( curChav );
                 InactiveChavs.Add( curChav );
                 curChav.SetObjectInactive();
+                index--;
             }
         }
     }
