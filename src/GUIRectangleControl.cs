@@ -27,7 +27,7 @@ public class GUIRectangleControl : GUIControl
 	
 	/// <summary>
 	/// The parent's width and height are added to this control's own, so the scaled size acts as
-	/// growth over the parent. Children receive the parent's rect, not this one.
+	/// growth over the parent. Children are placed in this control's rect.
 	/// </summary>
 	public override void OnUpdate(Rect drawRect)
 	{
@@ -35,6 +35,6 @@ public class GUIRectangleControl : GUIControl
 		m_DrawRectangle = new Rect(m_ControlRectangle.x + drawRect.x, m_ControlRectangle.y + drawRect.y, m_ControlRectangle.width+drawRect.width,m_ControlRectangle.height+drawRect.height);
 		
 		// update all the childrend
-		base.OnUpdate(drawRect);
+		base.OnUpdate(m_DrawRectangle);
 	}
 }

@@ -181,13 +181,12 @@ public class GUIScrollViewControl : GUIControl{
 	{
 		// Horizontal scrolling is always reset to zero.
 		ScrollPosition.x = 0;
-		if (ScrollPosition.y < 0)
-            ScrollPosition.y = 0;
-		
-		 // The upper clamp runs after the lower one, so it decides the result when the content is
-		 // shorter than the view.
+		 // The lower clamp runs after the upper one, so content shorter than the view starts at 0.
 		 if (ScrollPosition.y > ViewRect.height-m_DrawRectangle.height)
             ScrollPosition.y = ViewRect.height-m_DrawRectangle.height;
+		
+		if (ScrollPosition.y < 0)
+            ScrollPosition.y = 0;
 		
 		// Resets to the origin if a NaN reaches the position.
 		if (float.IsNaN(ScrollPosition.y))

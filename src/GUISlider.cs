@@ -24,8 +24,8 @@ using System;
 		sliderTex = slider;
 		thumbTex = thumb;
 		DrawingSettings.DetectDimensions();
-		// x is left unscaled while y, width and height are scaled.
-		displayArea = new Rect(targetRect.x, targetRect.y * DrawingSettings.HeightMultiplier,targetRect.width * DrawingSettings.WidthMultiplier, targetRect.height*DrawingSettings.HeightMultiplier);
+		// x and width scale by the width multiplier, y and height by the height multiplier.
+		displayArea = new Rect(targetRect.x * DrawingSettings.WidthMultiplier, targetRect.y * DrawingSettings.HeightMultiplier,targetRect.width * DrawingSettings.WidthMultiplier, targetRect.height*DrawingSettings.HeightMultiplier);
 	}
 	
 	public void OnGUI(float heightOffset){
