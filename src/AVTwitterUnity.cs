@@ -6,8 +6,7 @@ using UnityEngine;
 public abstract class AVTwitterUnity : MonoBehaviour
 {
     /// <summary>
-    /// Returned by Instance, which never creates one. Callers get null until something assigns this
-    /// field.
+    /// Shared by every caller through Instance, which fills it on first read.
     /// </summary>
     private static AVTwitterUnity m_Instance;
 
@@ -20,6 +19,9 @@ public abstract class AVTwitterUnity : MonoBehaviour
         {
             if (m_Instance == null)
             {
+                // Created lazily on first access, as the editor implementation on a new empty
+                // GameObject.
+                m_Instance = new GameObject().AddComponent<AVTwitterEditor>();
             }
 
             return m_Instance;
