@@ -6,7 +6,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts on a new, empty scene of a 640x960 screen, with PlayerPrefs in a new file.
+/// Each test starts on a new, empty scene of a 640x960 screen, with PlayerPrefs in an emptied file.
 /// </summary>
 public abstract class SceneTest
 {
@@ -16,7 +16,9 @@ public abstract class SceneTest
     {
         Host.Clear();
         SetScreen(640, 960);
-        PlayerPrefs.path = Path.GetTempFileName();
+        string prefs = Path.Combine(System.AppContext.BaseDirectory, "TestPlayerPrefs.txt");
+        File.Delete(prefs);
+        PlayerPrefs.path = prefs;
         Random.seed = 7;
     }
 
