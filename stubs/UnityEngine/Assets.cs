@@ -46,13 +46,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool isPlaying;
         public readonly List<AudioClip> played = new List<AudioClip>();
         public readonly List<float> playedVolumes = new List<float>();
 
         public void Play()
         {
-            isPlaying = true;
             played.Add(clip);
             playedVolumes.Add(1f);
         }
