@@ -205,8 +205,6 @@ namespace UnityEngine
             return Values.TryGetValue(key, out value) ? int.Parse(value, CultureInfo.InvariantCulture) : defaultValue;
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
         public static float GetFloat(string key, float defaultValue)
         {
             string value;

@@ -92,7 +92,7 @@ namespace UnityEngine
                 foreach (Component component in gameObject.components)
                 {
                     MonoBehaviour behaviour = component as MonoBehaviour;
-                    if (behaviour != null && behaviour.enabled)
+                    if (behaviour != null)
                         behaviours.Add(behaviour);
                 }
             }
