@@ -136,8 +136,10 @@ public class GuiTests : SceneTest
         view.OnUpdate(new Rect(0, 0, 640, 960));
     }
 
-    [Fact]
-    public void ScrollViewFollowsTouchesThenCoastsAfterRelease()
+    [Theory]
+    [InlineData(TouchPhase.Ended)]
+    [InlineData(TouchPhase.Canceled)]
+    public void ScrollViewFollowsTouchesThenCoastsAfterRelease(TouchPhase release)
     {
         GUIScrollViewControl view = NewScrollView(1000);
 
@@ -148,7 +150,7 @@ public class GuiTests : SceneTest
         Assert.Equal(75f, view.ScrollPosition.y);
 
         // Released: the last step of 45 slows by 40 a second and is added each frame.
-        TouchFrame(TouchPhase.Ended, 0, view);
+        TouchFrame(release, 0, view);
         Assert.Equal(116f, view.ScrollPosition.y, 3);
         TouchFrame(TouchPhase.Stationary, 0, view);
         Assert.Equal(153f, view.ScrollPosition.y, 3);
