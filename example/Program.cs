@@ -57,15 +57,15 @@ static class Program
         return 0;
     }
 
-    // The splash loader draws the back art, the frame and the bar, in that order.
+    // The splash loader draws the back art, the frame, the bar and the loading text, in that order.
     static void PrintScreen(string when)
     {
-        string[] parts = { "back art", "frame", "bar" };
+        string[] parts = { "back art", "frame", "bar", "text" };
         Console.WriteLine(when + ":");
         for (int i = 0; i < GUI.calls.Count; i++)
         {
             GUICall call = GUI.calls[i];
-            string look = call.texture.name != string.Empty ? call.texture.name : call.texture.GetPixel(0, 0).ToString();
+            string look = call.texture == null ? "\"" + call.text + "\"" : call.texture.name != string.Empty ? call.texture.name : call.texture.GetPixel(0, 0).ToString();
             Console.WriteLine("  " + (i < parts.Length ? parts[i] : call.kind) + " " + look + " at " + call.rect);
         }
     }

@@ -10,8 +10,8 @@ public class AVFontManager : MonoBehaviour
     public static AVFontManager Manager;
 
     //Color definitions, where possible use Unity Color class.
-    public static Color color_AngryGranRunScoreYellow       = new Color(255, 204, 0, 255);
-    public static Color color_AngryGranRunBuyCoinsYellow    = new Color(255, 204, 0, 255);
+    public static Color color_AngryGranRunScoreYellow       = new Color(1f, 0.8f, 0f, 1f);
+    public static Color color_AngryGranRunBuyCoinsYellow    = new Color(1f, 0.8f, 0f, 1f);
 
     /// <summary>
     /// Assigns itself as the font manager, very important!

@@ -50,7 +50,7 @@ public class Coin : MonoBehaviour
     public void Reset()
     {
         IsActive = false;
-        m_ObjectTransform.position = Position = new Vector3( 0, -10000, 0 );
+        transform.position = Position = new Vector3( 0, -10000, 0 );
         CurrentCell = null;
     }
 

@@ -72,8 +72,8 @@ public class GUITouchScrollButton
 		bool lContainer = false;
 		string s = Text;
 		// When descriptions are set, the entry at Level replaces Text as the label, so Level is
-		// used as an index.
-		if (LevelDescriptions != null && Level < LevelDescriptions.Length)
+		// used as an index; at -1 the row keeps Text.
+		if (LevelDescriptions != null && Level > -1 && Level < LevelDescriptions.Length)
 		{
 			s = LevelDescriptions[Level];
 		}

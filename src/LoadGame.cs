@@ -44,6 +44,7 @@ public class LoadGame : MonoBehaviour
 		if (op == null)
 		{
 			m_Loading = false;
+			yield break;
 		}
 		
 		// Read once a frame until the load is done, so the text and the bar follow the progress.
@@ -122,10 +123,12 @@ public class LoadGame : MonoBehaviour
 		// half of LOADER_BAR_WIDTH.
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 80 - 4, Screen.height / 2 + 200, LOADER_BAR_WIDTH + 8, LOADER_BAR_HEIGHT + 8), this.loaderTextureBack);
 
-		// Bar width grows with progress and is not clamped, so it can be drawn wider than the
+		// Bar width grows with progress, which Update keeps at most 1, so it stays inside the
 		// frame.
 		GUI.DrawTexture(new Rect(Screen.width / 2 - 80, Screen.height / 2 + 205, LOADER_BAR_WIDTH * this.progress, LOADER_BAR_HEIGHT),
 	                this.blankTexture);
+		
+		GUI.Label(this.centeredBox, this.m_CurrentLoadingText, this.m_TextStyle);
 	}
 
 	void Start()
@@ -176,6 +179,7 @@ public class LoadGame : MonoBehaviour
 		// The fake fill averages 1.05/14 per second, with the random factor between 0.1 and 2
 		// adding jitter.
 		this.progress += 1f/14f  * Time.deltaTime * UnityEngine.Random.Range(0.1f, 2);
+		this.progress = Mathf.Clamp(this.progress, 0, 1);
 		
 		// The first tap opens the page once; openedLink blocks any later tap from opening it
 		// again.

@@ -284,6 +284,16 @@ public class GuiTests : SceneTest
         Assert.True(clicked);
         row.Press();
         Assert.Equal(1, pressed);
+
+        // Descriptions label the row by its level; a row with no level yet keeps its text.
+        row.LevelDescriptions = new[] { "Lv0", "Lv1", "Lv2" };
+        GUI.calls.Clear();
+        row.HasClicked(new Rect(0, 0, 600, 150));
+        Assert.Equal("Lv2", Drawn("Button").text);
+        row.Level = -1;
+        GUI.calls.Clear();
+        row.HasClicked(new Rect(0, 0, 600, 150));
+        Assert.Equal("Magnet", Drawn("Box").text);
     }
 
     [Theory]
