@@ -28,14 +28,15 @@ public class GUIButtonControl : GUIControl
         m_ButtonText = text;
         m_ButtonFunction = clickFunc;
 
-        // The scaled size is fixed here; the anchor then places it inside drawRect.
+        // The scaled size is fixed here; the anchor then places it inside the screen until the
+        // first OnUpdate hands in the parent's rect.
         m_ControlRectangle = ScaleRectByScaleType(drawRect, scaleType);
 
         // Anchor (0,0) pins to top-left and (1,1) to bottom-right, plus the control's own offset.
-        // For example, drawRect width 200, control width 100 and anchor x 0.5 give x + 50 +
+        // For example, parent width 200, control width 100 and anchor x 0.5 give x + 50 +
         // offset.
-        m_DrawRectangle = new Rect(drawRect.x + (drawRect.width - m_ControlRectangle.width) * Anchor.x + m_ControlRectangle.x,
-                                        drawRect.y + (drawRect.height - m_ControlRectangle.height) * Anchor.y + m_ControlRectangle.y,
+        m_DrawRectangle = new Rect((Screen.width - m_ControlRectangle.width) * Anchor.x + m_ControlRectangle.x,
+                                        (Screen.height - m_ControlRectangle.height) * Anchor.y + m_ControlRectangle.y,
                                         m_ControlRectangle.width,
                                         m_ControlRectangle.height);
     }
@@ -50,8 +51,8 @@ public class GUIButtonControl : GUIControl
         // Anchor must be set before the draw rectangle below uses it.
         Anchor = anchor;
 
-        m_DrawRectangle = new Rect(drawRect.x + (drawRect.width - m_ControlRectangle.width) * Anchor.x + m_ControlRectangle.x,
-                                        drawRect.y + (drawRect.height - m_ControlRectangle.height) * Anchor.y + m_ControlRectangle.y,
+        m_DrawRectangle = new Rect((Screen.width - m_ControlRectangle.width) * Anchor.x + m_ControlRectangle.x,
+                                        (Screen.height - m_ControlRectangle.height) * Anchor.y + m_ControlRectangle.y,
                                         m_ControlRectangle.width,
                                         m_ControlRectangle.height);
     }

@@ -24,10 +24,10 @@ public class GUILabelControl : GUIControl{
 		// acquiring the scale-corrected version of the
 		// control's drawRect.
 		m_ControlRectangle = ScaleRectByScaleType(drawRect, scaleType);
-		// Anchor is still (0,0) here, so this puts the control at the parent's origin plus its
-		// scaled offset.
-		m_DrawRectangle = new Rect(drawRect.x+(drawRect.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x , 
-		                           drawRect.y+(drawRect.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y , m_ControlRectangle.width, m_ControlRectangle.height);
+		// Until the first OnUpdate the screen stands as the parent. Anchor is still (0,0) here, so
+		// this puts the control at the screen's origin plus its scaled offset.
+		m_DrawRectangle = new Rect((Screen.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x , 
+		                           (Screen.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y , m_ControlRectangle.width, m_ControlRectangle.height);
 	}
 		
 		// Override for the OnDraw statement, just draws the label's text to its rectangle.

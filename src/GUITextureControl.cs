@@ -23,8 +23,8 @@ public class GUITextureControl : GUIControl{
 		// acquiring the scale-corrected version of the
 		// control's drawRect.
 		m_ControlRectangle = ScaleRectByScaleType(drawRect, scaleType);
-		m_DrawRectangle = new Rect(drawRect.x+(drawRect.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x, 
-		                           drawRect.y+(drawRect.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
+		m_DrawRectangle = new Rect((Screen.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x, 
+		                           (Screen.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
 	}
 	
 	
@@ -36,8 +36,8 @@ public class GUITextureControl : GUIControl{
 		// acquiring the scale-corrected version of the
 		// control's drawRect.
 		m_ControlRectangle = ScaleRectByScaleType(drawRect, scaleType);
-		m_DrawRectangle = new Rect(drawRect.x+(drawRect.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x, 
-		                           drawRect.y+(drawRect.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
+		m_DrawRectangle = new Rect((Screen.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x, 
+		                           (Screen.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
 	}
 	
 	public GUITextureControl(SmartTexture2D tex, Rect drawRect, AVScaleType scaleType, Vector2 anchor)
@@ -51,8 +51,8 @@ public class GUITextureControl : GUIControl{
 		
 		// Anchor must be set before the initial rect is computed, or it would use (0,0).
 		Anchor = anchor;
-		m_DrawRectangle = new Rect(drawRect.x+(drawRect.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x,
-		                           drawRect.y+(drawRect.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
+		m_DrawRectangle = new Rect((Screen.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x,
+		                           (Screen.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
 	}
 	
 	public GUITextureControl(Texture2D tex, Rect drawRect, AVScaleType scaleType, Vector2 anchor)
@@ -65,8 +65,8 @@ public class GUITextureControl : GUIControl{
 		m_ControlRectangle = ScaleRectByScaleType(drawRect, scaleType);
 		
 		Anchor = anchor;
-		m_DrawRectangle = new Rect(drawRect.x+(drawRect.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x,
-		                           drawRect.y+(drawRect.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
+		m_DrawRectangle = new Rect((Screen.width-m_ControlRectangle.width)*Anchor.x + m_ControlRectangle.x,
+		                           (Screen.height-m_ControlRectangle.height)*Anchor.y + m_ControlRectangle.y, m_ControlRectangle.width, m_ControlRectangle.height);
 	}
 	
 	public override void OnDraw(Rect drawRect){
