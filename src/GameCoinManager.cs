@@ -99,7 +99,7 @@ public class GameCoinManager : MonoBehaviour
         {
             for( int i = GameData.PlayerCurrentCell.m_Coins.Count - 1; i >= 0; --i )
             {
-                GameData.PlayerCurrentCell.m_Coins[i].UpdateCoin( Time.deltaTime * (float)m_PassesSinceLastUpdate );
+                GameData.PlayerCurrentCell.m_Coins[i].UpdateCoin( Time.deltaTime * m_PassesSinceLastUpdate );
             }
 
             m_PassesSinceLastUpdate = 0;

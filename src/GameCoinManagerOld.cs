@@ -70,7 +70,7 @@ public class GameCoinManagerOld : MonoBehaviour
         {
             for ( int i = GameData.PlayerCurrentCell.m_Coins.Count - 1; i >= 0; --i )
             {
-                GameData.PlayerCurrentCell.m_Coins[ i ].UpdateCoin( Time.deltaTime * (float)m_PassesSinceLastUpdate );
+                GameData.PlayerCurrentCell.m_Coins[ i ].UpdateCoin( Time.deltaTime * m_PassesSinceLastUpdate );
             }
 
             m_PassesSinceLastUpdate = 0;
