@@ -72,5 +72,5 @@ public abstract class AVFacebookUnity : MonoBehaviour
     /// Converts a post into a user websafe link ready to be posted over facebook.
     /// </summary>
     /// <param name="msg"></param>
-    public abstract void CovertPost(string msg);
+    public abstract void ConvertPost(string msg);
 }

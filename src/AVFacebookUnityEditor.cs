@@ -37,7 +37,7 @@ public class AVFacebookUnityEditor : AVFacebookUnity
         Debug.Log("Facebook posting score: " + score);
     }
 
-    public override void CovertPost(string msg)
+    public override void ConvertPost(string msg)
     {
         Debug.Log("Facebook converting post: " + msg);
     }

@@ -55,14 +55,14 @@ public class CarSceneryObjectManager : MonoBehaviour
         {
             for( int i = 0; i < m_CarMeshes.Length; i++ )
             {
-                CarSceneryObject mesh = m_CarMeshes[i];
+                CarSceneryObject car = m_CarMeshes[i];
                 // At speed 0.3 one pass takes about 3.3 seconds. The position is set before the
                 // wrap, so a car is drawn once at or past the far end before it jumps back.
-                mesh.Timer += ( mesh.Speed * Time.deltaTime );
-                SetCarPosition( mesh );
-                if( mesh.Timer >= 1.0f )
+                car.Timer += ( car.Speed * Time.deltaTime );
+                SetCarPosition( car );
+                if( car.Timer >= 1.0f )
                 {
-                    mesh.Timer = 0;
+                    car.Timer = 0;
                 }
             }
         }
@@ -72,13 +72,13 @@ public class CarSceneryObjectManager : MonoBehaviour
     {
         Vector3 position = CurrentCell.CellPosition;
         // Maps timer 0..1 to an offset of -3..+3, so timer 0.5 puts the car on the cell centre.
-        float yCoords = ( car.Timer * 6 ) - 3;  
+        float offset = ( car.Timer * 6 ) - 3;  
         switch( CurrentCell.CellDirection )
         {
-            case enCellDir.North:	position.x += yCoords; break;
-            case enCellDir.East:	position.z += yCoords; break;
-            case enCellDir.West:	position.z -= yCoords; break;
-            case enCellDir.South:	position.x -= yCoords; break;
+            case enCellDir.North:	position.x += offset; break;
+            case enCellDir.East:	position.z += offset; break;
+            case enCellDir.West:	position.z -= offset; break;
+            case enCellDir.South:	position.x -= offset; break;
         }
         car.Mesh.transform.position = position;
     }

@@ -45,14 +45,14 @@ public class Chav : MonoBehaviour
         float rand = UnityEngine.Random.Range( -0.2f, 0.2f );
         // Spaces pedestrians 1.2 units apart along the cell starting 3 units back; index 0..4
         // gives offsets -3, -1.8, -0.6, 0.6 and 1.8.
-        float i = -3.0f + ( 1.2f * index );
+        float offset = -3.0f + ( 1.2f * index );
 
         switch( dir )
         {
-            case enCellDir.North: _Transform.rotation = Quaternion.Euler( 0, 0, 0 ); position += new Vector3( rand, 0, i ); break;
-            case enCellDir.East: _Transform.rotation = Quaternion.Euler( 0, 90, 0 ); position += new Vector3( i, 0, rand ); break;
-            case enCellDir.West: _Transform.rotation = Quaternion.Euler( 0, 270, 0 ); position += new Vector3( i, 0, rand ); break;
-            case enCellDir.South: _Transform.rotation = Quaternion.Euler( 0, 180, 0 ); position += new Vector3( rand, 0, i ); break;
+            case enCellDir.North: _Transform.rotation = Quaternion.Euler( 0, 0, 0 ); position += new Vector3( rand, 0, offset ); break;
+            case enCellDir.East: _Transform.rotation = Quaternion.Euler( 0, 90, 0 ); position += new Vector3( offset, 0, rand ); break;
+            case enCellDir.West: _Transform.rotation = Quaternion.Euler( 0, 270, 0 ); position += new Vector3( offset, 0, rand ); break;
+            case enCellDir.South: _Transform.rotation = Quaternion.Euler( 0, 180, 0 ); position += new Vector3( rand, 0, offset ); break;
         }
 
         // Pooled pedestrians come back shrunk from their last smash, so scale, timers and flags

@@ -62,14 +62,14 @@ public class GUITouchScrollButton
 	/// </summary>
 	public bool HasClicked(Rect displayRect)
 	{
-		bool lClicked = false;
+		bool clickable = false;
 		// A Level-type row is pressable only at levels 0 to 4. At -1 or at the maximum of 5 it is
 		// drawn as a Box that never reports a click.
 		if ((Level > -1 && Level < 5) || type != TouchScrollButtonType.Level)
 		{
-			lClicked = true;
+			clickable = true;
 		}
-		bool lContainer = false;
+		bool clicked = false;
 		string s = Text;
 		// When descriptions are set, the entry at Level replaces Text as the label, so Level is
 		// used as an index; at -1 the row keeps Text.
@@ -77,9 +77,9 @@ public class GUITouchScrollButton
 		{
 			s = LevelDescriptions[Level];
 		}
-		if (lClicked == true)
+		if (clickable == true)
 		{
-			lContainer = GUI.Button(displayRect, s);
+			clicked = GUI.Button(displayRect, s);
 		}
 		else
 		{
@@ -240,7 +240,7 @@ public class GUITouchScrollButton
 		}
 		
 		// This is true only on the frame of the click. The caller decides whether to call Press.
-		return lContainer;
+		return clicked;
 	}
 	public void Press()
 	{

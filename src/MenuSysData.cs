@@ -59,7 +59,7 @@ public class MenuSysData : MonoBehaviour
 	public GranRunTutorialScreen 	GUITutorial;
 	
 	protected bool			highscoreBounceUp		= false;
-	protected Rect 			HUDChavsBasedTextRect;
+	protected Rect 			HUDChavsBashedTextRect;
 	protected Rect 			HUDChavsBashedRect;
 	protected Rect 			HUDCoinsRect;
 	protected Rect 			HUDCoinsTextureRect;
