@@ -72,7 +72,7 @@ public class CarSceneryObjectManager : MonoBehaviour
     {
         Vector3 position = CurrentCell.CellPosition;
         // Maps timer 0..1 to an offset of -3..+3, so timer 0.5 puts the car on the cell centre.
-        float offset = ( car.Timer * 6 ) - 3;  
+        float offset = ( car.Timer * GameConstants.CellSpacing ) - 3;  
         switch( CurrentCell.CellDirection )
         {
             case enCellDir.North:	position.x += offset; break;

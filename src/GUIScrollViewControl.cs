@@ -106,9 +106,8 @@ public class GUIScrollViewControl : GUIControl{
 		if((GameData.GameState == GameState.MenuStatistics))
 		{
         m_IsTouching = true;
-        float dampMod = DeadZone;
         // Delta times 1.5: a 20 px move scrolls 30, and a 40 px move gives 60, clamped to 45.
-        float y = t.deltaPosition.y * dampMod * TouchMultiplier;
+        float y = t.deltaPosition.y * DeadZone * TouchMultiplier;
 		
 		if(y < -MaxScrollAmount)	//Lock this shit on
 			y = -MaxScrollAmount;

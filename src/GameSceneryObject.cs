@@ -83,7 +83,7 @@ public class GameSceneryObject : MonoBehaviour {
 		m_Position = CurrentCell.CellPosition;
 		
 		//Assume current cell start position is at 3.0f
-		float offset = (1.0f - time) * 6.0f - 3.0f;
+		float offset = (1.0f - time) * GameConstants.CellSpacing - 3.0f;
 		offset *= OffsetMultiplier;
 		
 		// On a crossroad the motion runs across the cell's direction instead of along it, so the

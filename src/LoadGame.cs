@@ -121,7 +121,7 @@ public class LoadGame : MonoBehaviour
 		
 		// The grey frame is the bar size plus a four-pixel border on each side; the literal 80 is
 		// half of LOADER_BAR_WIDTH.
-		GUI.DrawTexture(new Rect(Screen.width / 2 - 80 - 4, Screen.height / 2 + 200, LOADER_BAR_WIDTH + 8, LOADER_BAR_HEIGHT + 8), this.loaderTextureBack);
+		GUI.DrawTexture(new Rect(Screen.width / 2 - 80 - LOADER_BAR_BORDER, Screen.height / 2 + 200, LOADER_BAR_WIDTH + 8, LOADER_BAR_HEIGHT + 8), this.loaderTextureBack);
 
 		// Bar width grows with progress, which Update keeps at most 1, so it stays inside the
 		// frame.
